@@ -2135,7 +2135,7 @@ namespace garlavex
             }
         }
 
-        private void SetParameter(int num, byte[] val, st_command_parameter_value.WriteMode wr_mod = st_command_parameter_value.WriteMode.OVERWRITE, bool is_reverse = true)
+        private void SetParameter(int num, byte[] val, st_command_parameter_value.WriteMode wr_mod = st_command_parameter_value.WriteMode.overwrite, bool is_reverse = true)
         {
             if (wrk != null)
             {
@@ -2307,7 +2307,7 @@ namespace garlavex
 
         private void nmea_messages_list_ask_button_Click(object sender, EventArgs e)
         {
-            AskParameter(st_command_parameter.NMEA_MESSAGE_LIST);
+            AskParameter(st_defines.Parameter_NMEA_Message_List);
         }
 
         private void nmea_messages_list_send_button_Click(object sender, EventArgs e)
@@ -2343,12 +2343,12 @@ namespace garlavex
 
                 if (clean_mask != 0)
                 {
-                    SetParameter(st_command_parameter.NMEA_MESSAGE_LIST, BitConverter.GetBytes(clean_mask), st_command_parameter_value.WriteMode.OR_MASK);
+                    SetParameter(st_defines.Parameter_NMEA_Message_List, BitConverter.GetBytes(clean_mask), st_command_parameter_value.WriteMode.bit_to_bit_not_and);
                 }
 
                 if (value != 0)
                 {
-                    SetParameter(st_command_parameter.NMEA_MESSAGE_LIST, BitConverter.GetBytes(value), st_command_parameter_value.WriteMode.ADD_MASK);
+                    SetParameter(st_defines.Parameter_NMEA_Message_List, BitConverter.GetBytes(value), st_command_parameter_value.WriteMode.bit_to_bit_or);
                 }
             }
             catch
@@ -2360,7 +2360,7 @@ namespace garlavex
         {
             if (nmea_speed_comboBox.SelectedIndex >= 0)
             {
-                SetParameter(st_command_parameter.NMEA_PORT_BAUDRATE, new byte[1] { (byte)(nmea_speed_comboBox.SelectedIndex) });
+                SetParameter(st_defines.Parameter_NMEA_Port_Baudrate, new byte[1] { (byte)(nmea_speed_comboBox.SelectedIndex) });
             }
             else
             {
@@ -2373,7 +2373,7 @@ namespace garlavex
 
         private void nmea_speed_get_button_Click(object sender, EventArgs e)
         {
-            AskParameter(st_command_parameter.NMEA_PORT_BAUDRATE);
+            AskParameter(st_defines.Parameter_NMEA_Port_Baudrate);
         }
 
         private void software_version_bet_button_Click(object sender, EventArgs e)
@@ -2398,7 +2398,7 @@ namespace garlavex
                     val |= !sattelites_set_glonass_checkBox.Checked ? EnableGLONASS : (uint)0; 
                     val |= !sattelites_set_gps_checkBox.Checked ? EnableGPS : (uint)0;
 
-                    SetParameter(st_command_parameter.APLICATION_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.OR_MASK);
+                    SetParameter(st_defines.Parameter_Application_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.bit_to_bit_not_and);
 
                 }
 
@@ -2408,14 +2408,14 @@ namespace garlavex
                     val |= sattelites_set_glonass_checkBox.Checked ? EnableGLONASS : (uint)0;
                     val |= sattelites_set_gps_checkBox.Checked ? EnableGPS : (uint)0;
 
-                    SetParameter(st_command_parameter.APLICATION_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.ADD_MASK);
+                    SetParameter(st_defines.Parameter_Application_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.bit_to_bit_or);
                 }
             }
         }
 
         private void sattelites_get_button_Click(object sender, EventArgs e)
         {
-            AskParameter(st_command_parameter.APLICATION_ON_OFF);
+            AskParameter(st_defines.Parameter_Application_ON_OFF);
         }
         #endregion Вкладка parameters, messages
 
@@ -2830,11 +2830,11 @@ namespace garlavex
                     {
                         switch (param.parameter_id)
                         {
-                            case st_command_parameter.APLICATION_ON_OFF: ParseValue_Parameter_Application_ON_OFF(param.parameter_value); break;
-                            case st_command_parameter.PPS_DELAY_CORRECTION: ParseValue_Parameter_PPS_Delay_Correction(param.parameter_value); break;
-                            case st_command_parameter.PPS_PULSE_DURATION: ParseValue_Parameter_PPS_Pulse_Duration(param.parameter_value); break;
-                            case st_command_parameter.NMEA_PORT_BAUDRATE: ParseValue_Parameter_NMEA_Port_Baudrate(param.parameter_value); break;
-                            case st_command_parameter.NMEA_MESSAGE_LIST: ParseValue_Parameter_NMEA_Message_List(param.parameter_value); break;
+                            case st_defines.Parameter_Application_ON_OFF: ParseValue_Parameter_Application_ON_OFF(param.parameter_value); break;
+                            case st_defines.Parameter_PPS_Delay_Correction: ParseValue_Parameter_PPS_Delay_Correction(param.parameter_value); break;
+                            case st_defines.Parameter_PPS_Pulse_Duration: ParseValue_Parameter_PPS_Pulse_Duration(param.parameter_value); break;
+                            case st_defines.Parameter_NMEA_Port_Baudrate: ParseValue_Parameter_NMEA_Port_Baudrate(param.parameter_value); break;
+                            case st_defines.Parameter_NMEA_Message_List: ParseValue_Parameter_NMEA_Message_List(param.parameter_value); break;
                             default: break;
                         }
 
@@ -2988,7 +2988,7 @@ namespace garlavex
 
         private void one_pps_get_button_Click(object sender, EventArgs e)
         {
-            AskParameter(st_command_parameter.APLICATION_ON_OFF);
+            AskParameter(st_defines.Parameter_Application_ON_OFF);
         }
 
         private void one_pps_set_button_Click(object sender, EventArgs e)
@@ -3001,7 +3001,7 @@ namespace garlavex
                     val |= !one_pps_enable_checkBox.Checked ? 0x01000000 : (uint)0;
                     val |= !one_pps_polarity_invertion_checkBox.Checked ? 0x02000000 : (uint)0;
 
-                    SetParameter(st_command_parameter.APLICATION_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.OR_MASK);
+                    SetParameter(st_defines.Parameter_Application_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.bit_to_bit_not_and);
 
                 }
 
@@ -3011,29 +3011,29 @@ namespace garlavex
                     val |= one_pps_enable_checkBox.Checked ? 0x01000000 : (uint)0;
                     val |= one_pps_polarity_invertion_checkBox.Checked ? 0x02000000 : (uint)0;
 
-                    SetParameter(st_command_parameter.APLICATION_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.ADD_MASK);
+                    SetParameter(st_defines.Parameter_Application_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.bit_to_bit_or);
                 }
             }
         }
 
         private void one_pps_delay_get_button_Click(object sender, EventArgs e)
         {
-            AskParameter(st_command_parameter.PPS_DELAY_CORRECTION);
+            AskParameter(st_defines.Parameter_PPS_Delay_Correction);
         }
 
         private void one_pps_delay_set_button_Click(object sender, EventArgs e)
         {
-            SetParameter(st_command_parameter.PPS_DELAY_CORRECTION, one_pps_delay_numericUpDown.Value.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture));
+            SetParameter(st_defines.Parameter_PPS_Delay_Correction, one_pps_delay_numericUpDown.Value.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         private void one_pps_duration_get_button_Click(object sender, EventArgs e)
         {
-            AskParameter(st_command_parameter.PPS_PULSE_DURATION);
+            AskParameter(st_defines.Parameter_PPS_Pulse_Duration);
         }
 
         private void one_pps_duration_set_button_Click(object sender, EventArgs e)
         {
-            SetParameter(st_command_parameter.PPS_PULSE_DURATION, one_pps_duration_numericUpDown.Value.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture));
+            SetParameter(st_defines.Parameter_PPS_Pulse_Duration, one_pps_duration_numericUpDown.Value.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture));
         }
         #endregion Обработка данных
 
@@ -3041,10 +3041,10 @@ namespace garlavex
 
         private struct LocationPoint
         {
-            public readonly lat_lon_value latitude;
-            public readonly lat_lon_value longitude;
+            public readonly gnss_nmea.lat_lon_value latitude;
+            public readonly gnss_nmea.lat_lon_value longitude;
 
-            public LocationPoint(lat_lon_value lat, lat_lon_value lon)
+            public LocationPoint(gnss_nmea.lat_lon_value lat, gnss_nmea.lat_lon_value lon)
             {
                 latitude = lat;
                 longitude = lon;
@@ -3325,24 +3325,24 @@ namespace garlavex
         {
             if (wrk != null)
             {
-                st_command_parameter_value.WriteMode wrt_md = st_command_parameter_value.WriteMode.OVERWRITE;
+                st_command_parameter_value.WriteMode wrt_md = st_command_parameter_value.WriteMode.overwrite;
 
                 switch (set_value_write_type_comboBox.SelectedIndex)
                 {
                     case 1:
-                        wrt_md = st_command_parameter_value.WriteMode.ADD_MASK;
+                        wrt_md = st_command_parameter_value.WriteMode.bit_to_bit_or;
                         break;
 
                     case 2:
-                        wrt_md = st_command_parameter_value.WriteMode.OR_MASK;
+                        wrt_md = st_command_parameter_value.WriteMode.bit_to_bit_not_and;
                         break;
 
                     default:
-                        wrt_md = st_command_parameter_value.WriteMode.OVERWRITE;
+                        wrt_md = st_command_parameter_value.WriteMode.overwrite;
                         break;
                 }
 
-                st_command_parameter_value param = new st_command_parameter_value(st_command_parameter.ConfigurationBlock.CURRENT, (int)set_parameter_id_numericUpDown.Value, set_parameter_value_textBox.Text, wrt_md);
+                st_command_parameter_value param = new st_command_parameter_value(st_command_parameter.ConfigurationBlock.current_configuration, (int)set_parameter_id_numericUpDown.Value, set_parameter_value_textBox.Text, wrt_md);
                 st_command cmd = new st_command_setpar(param);
 
                 wrk.SendCommand(cmd, true);

@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// Формы Mono нельзя вести из нескольких нитей сразу
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace garlavex.Tests
+{
+    /// <summary>
+    /// Доступ к закрытым членам форм: обработчики кнопок, элементы и поля.
+    /// </summary>
+    internal static class form_access
+    {
+        private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Get<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, Flags).GetValue(obj);
+        }
+
+        public static void Set(object obj, string name, object value)
+        {
+            obj.GetType().GetField(name, Flags).SetValue(obj, value);
+        }
+
+        public static object Call(object obj, string name, params object[] args)
+        {
+            var method = obj.GetType().GetMethods(Flags).First(m => m.Name == name &&
+                m.GetParameters().Length == args.Length &&
+                m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok));
+            try
+            {
+                return method.Invoke(obj, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// Нажатие кнопки: вызов ее обработчика.
+        /// </summary>
+        public static void Click(Form form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Срабатывания таймера чтения данных, пока условие не выполнится.
+        /// </summary>
+        public static void TickUntil(Form form, Func<bool> condition)
+        {
+            var stopwatch = Stopwatch.StartNew();
+            do
+            {
+                Thread.Sleep(50);
+                Click(form, "read_data_timer_Tick");
+            }
+            while (!condition() && stopwatch.ElapsedMilliseconds < 5000);
+            Assert.True(condition(), "Условие не выполнилось за 5 с");
+        }
+
+        /// <summary>
+        /// Строка NMEA или ST с контрольной суммой.
+        /// </summary>
+        public static string Sentence(string body)
+        {
+            return "$" + body + "*" + gnss_nmea.checksum.Calculate(body).ToString("X2");
+        }
+    }
+
+    /// <summary>
+    /// Приемник, который играет тест: пара pty от socat, программа открывает свой конец по пути
+    /// port_name, тест пишет строки в другой конец и читает команды программы.
+    /// </summary>
+    internal sealed class pty_receiver : IDisposable
+    {
+        public readonly string directory;
+        public readonly string port_name;
+        private readonly Process socat;
+        private readonly FileStream output;
+        private readonly BlockingCollection<string> commands = new BlockingCollection<string>();
+
+        public pty_receiver()
+        {
+            directory = Path.Combine(Path.GetTempPath(), "garlavex_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            port_name = Path.Combine(directory, "COM9");
+            var peer = Path.Combine(directory, "peer");
+            socat = Process.Start(new ProcessStartInfo("socat",
+                "pty,raw,echo=0,link=" + port_name + " pty,raw,echo=0,link=" + peer) { UseShellExecute = false });
+            for (var i = 0; i < 100 && !(File.Exists(port_name) && File.Exists(peer)); i++) Thread.Sleep(50);
+
+            output = new FileStream(peer, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+            var input = new StreamReader(new FileStream(peer, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1), Encoding.ASCII);
+            new Thread(() =>
+            {
+                try
+                {
+                    string line;
+                    while ((line = input.ReadLine()) != null)
+                    {
+                        if (line.Trim().Length > 0) commands.Add(line.Trim());
+                    }
+                }
+                catch
+                {
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// Отправка строк программе, каждая с Environment.NewLine.
+        /// </summary>
+        public void Send(params string[] lines)
+        {
+            var bytes = Encoding.ASCII.GetBytes(string.Concat(lines.Select(l => l + Environment.NewLine)));
+            output.Write(bytes, 0, bytes.Length);
+            output.Flush();
+        }
+
+        /// <summary>
+        /// Следующая команда от программы или null, если ее нет за 5 с.
+        /// </summary>
+        public string ReadCommand()
+        {
+            string command;
+            return commands.TryTake(out command, 5000) ? command : null;
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                socat.Kill();
+                socat.WaitForExit(2000);
+                output.Dispose();
+                Directory.Delete(directory, true);
+            }
+            catch
+            {
+            }
+        }
+    }
+}
