@@ -2,9 +2,10 @@
 // не вызывает DataReceived, не дает задать ReceivedBytesThreshold и не открывает pty.
 // Здесь только члены, которые вызывают worker.cs и serial_port_configuration_Form.cs.
 // Порт - это файл: имя открывается как путь относительно рабочего каталога (ссылка на pty),
-// данные читаются в фоновой нити, DataReceived вызывается, когда накоплено не меньше
-// ReceivedBytesThreshold символов.
+// данные читаются в фоновой нити (она ждет их через poll и кончается при Close), DataReceived
+// вызывается, когда накоплено не меньше ReceivedBytesThreshold символов.
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -32,7 +33,23 @@ namespace System.IO.Ports
     public class SerialPort
     {
         #region Private Data Members
+        private const short PollIn = 1;
+        private const int PollTimeout_ms = 100;
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct pollfd
+        {
+            public int fd;
+            public short events;
+            public short revents;
+        }
+
+        [DllImport("libc")]
+        private static extern int poll([In, Out] pollfd[] fds, uint nfds, int timeout);
+
         private readonly string port_name;
+        private Thread reader;
+        private volatile bool is_closing;
         private FileStream input;
         private FileStream output;
         private readonly StringBuilder received = new StringBuilder();
@@ -73,11 +90,19 @@ namespace System.IO.Ports
         {
             input = new FileStream(port_name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
             output = new FileStream(port_name, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
-            new Thread(Read) { IsBackground = true }.Start(input);
+            is_closing = false;
+            reader = new Thread(Read) { IsBackground = true };
+            reader.Start();
         }
 
         public void Close()
         {
+            // Нить чтения заканчивается до закрытия файла, чтобы не забрать данные у порта,
+            // открытого следом на том же pty.
+            is_closing = true;
+            if (reader != null && reader != Thread.CurrentThread) reader.Join();
+            reader = null;
+
             var streams = new[] { input, output };
             input = null;
             output = null;
@@ -107,15 +132,19 @@ namespace System.IO.Ports
         /// <summary>
         /// Чтение порта до его закрытия.
         /// </summary>
-        private void Read(object stream)
+        private void Read()
         {
-            var source = (FileStream)stream;
             var buffer = new byte[4096];
+            var fds = new[] { new pollfd { fd = (int)input.SafeFileHandle.DangerousGetHandle(), events = PollIn } };
             try
             {
-                int count;
-                while ((count = source.Read(buffer, 0, buffer.Length)) > 0 && source == input)
+                while (!is_closing)
                 {
+                    if (poll(fds, 1, PollTimeout_ms) <= 0) continue;
+
+                    var count = input.Read(buffer, 0, buffer.Length);
+                    if (count <= 0) break;
+
                     bool is_ready;
                     lock (locker)
                     {

@@ -123,18 +123,23 @@ namespace garlavex.Tests
         /// </summary>
         public void Send(params string[] lines)
         {
-            var bytes = Encoding.ASCII.GetBytes(string.Concat(lines.Select(l => l + Environment.NewLine)));
+            SendRaw(string.Concat(lines.Select(l => l + Environment.NewLine)));
+        }
+
+        public void SendRaw(string text)
+        {
+            var bytes = Encoding.ASCII.GetBytes(text);
             output.Write(bytes, 0, bytes.Length);
             output.Flush();
         }
 
         /// <summary>
-        /// Следующая команда от программы или null, если ее нет за 5 с.
+        /// Следующая команда от программы или null, если ее нет за заданное время.
         /// </summary>
-        public string ReadCommand()
+        public string ReadCommand(int timeout_ms = 5000)
         {
             string command;
-            return commands.TryTake(out command, 5000) ? command : null;
+            return commands.TryTake(out command, timeout_ms) ? command : null;
         }
 
         public void Dispose()
