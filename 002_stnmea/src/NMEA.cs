@@ -941,7 +941,7 @@ namespace st_nmea
                 }
                 else
                 {
-                    age_of_predicted_ephimeris = -1;
+                    number_of_sattelites_used_for_prediction = -1;
                 }
                 if (data_fields.Length > 23 && !string.IsNullOrEmpty(data_fields[23]))
                 {
@@ -949,7 +949,7 @@ namespace st_nmea
                 }
                 else
                 {
-                    age_of_predicted_ephimeris = -1;
+                    time_distance_of_ephimeris = -1;
                 }
             }
             catch
@@ -1752,13 +1752,13 @@ namespace st_nmea
                             {
                                 ret = new st_data_sat(message_body);
                             }
-                            if (ret == null && message_body.Contains(st_general.MessagePrefix + st_data_sbas.MessageName))
-                            {
-                                ret = new st_data_sbas(message_body);
-                            }
                             if (ret == null && message_body.Contains(st_general.MessagePrefix + st_data_sbascorr.MessageName))
                             {
                                 ret = new st_data_sbascorr(message_body);
+                            }
+                            if (ret == null && message_body.Contains(st_general.MessagePrefix + st_data_sbas.MessageName))
+                            {
+                                ret = new st_data_sbas(message_body);
                             }
                             if (ret == null && message_body.Contains(st_general.MessagePrefix + st_data_testrf.MessageName))
                             {

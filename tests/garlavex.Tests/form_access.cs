@@ -70,6 +70,28 @@ namespace garlavex.Tests
         }
 
         /// <summary>
+        /// Тексты окна сообщения, которое показало действие; окно закрывается.
+        /// </summary>
+        public static string[] CatchMessageBox(Action action)
+        {
+            var texts = new string[0];
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (box == null) return;
+                timer.Stop();
+                texts = box.GetType().GetFields(Flags).Where(f => f.FieldType == typeof(string))
+                    .Select(f => (string)f.GetValue(box)).Concat(new[] { box.Text }).ToArray();
+                box.Close();
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return texts;
+        }
+
+        /// <summary>
         /// Строка NMEA или ST с контрольной суммой.
         /// </summary>
         public static string Sentence(string body)
