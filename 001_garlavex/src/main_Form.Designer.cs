@@ -3232,7 +3232,7 @@ namespace garlavex
 
                     lock (locker)
                     {
-                        isShowPoints = false;
+                        isShowPoints = true;
                         CleanPathLogData();
                     }
 
@@ -3253,14 +3253,12 @@ namespace garlavex
                                 {
                                     if (nmea_data_typed.data_quality > 0)
                                     {
-                                        validPointsNumber++;
+                                        data.Add(nmea_data_typed);
                                     }
                                     else
                                     {
                                         invalidPointsNumber++;
                                     }
-
-                                    data.Add(nmea_data_typed);
                                 }
                             }
                         }
@@ -3268,12 +3266,15 @@ namespace garlavex
 
                     lock (locker)
                     {
-                        UpdatePathLogText();
-
+                        // AddPoint рисует и считает правильные точки файла, затем точки
+                        // с приемника не добавляются до Пуск или Сброс
                         for (int i = 0; i < data.Count; i++)
                         {
                             AddPoint(new LocationPoint(data[i].latitude, data[i].longitude));
                         }
+
+                        isShowPoints = false;
+                        UpdatePathLogText();
                     }
                 }
             }

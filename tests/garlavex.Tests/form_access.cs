@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,14 +22,27 @@ namespace garlavex.Tests
     {
         private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
+        /// <summary>
+        /// Поле объекта, в том числе закрытое поле базового класса.
+        /// </summary>
+        private static FieldInfo Field(object obj, string name)
+        {
+            for (var type = obj.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, Flags);
+                if (field != null) return field;
+            }
+            throw new MissingFieldException(obj.GetType().Name, name);
+        }
+
         public static T Get<T>(object obj, string name)
         {
-            return (T)obj.GetType().GetField(name, Flags).GetValue(obj);
+            return (T)Field(obj, name).GetValue(obj);
         }
 
         public static void Set(object obj, string name, object value)
         {
-            obj.GetType().GetField(name, Flags).SetValue(obj, value);
+            Field(obj, name).SetValue(obj, value);
         }
 
         public static object Call(object obj, string name, params object[] args)
@@ -57,7 +71,7 @@ namespace garlavex.Tests
         /// <summary>
         /// Срабатывания таймера чтения данных, пока условие не выполнится.
         /// </summary>
-        public static void TickUntil(Form form, Func<bool> condition)
+        public static void TickUntil(Form form, Func<bool> condition, [CallerLineNumber] int line = 0)
         {
             var stopwatch = Stopwatch.StartNew();
             do
@@ -66,7 +80,7 @@ namespace garlavex.Tests
                 Click(form, "read_data_timer_Tick");
             }
             while (!condition() && stopwatch.ElapsedMilliseconds < 5000);
-            Assert.True(condition(), "Условие не выполнилось за 5 с");
+            Assert.True(condition(), "Условие в строке " + line + " не выполнилось за 5 с");
         }
 
         /// <summary>
@@ -78,9 +92,9 @@ namespace garlavex.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null) return;
-                timer.Stop();
+                // Таймер тикает и дальше: модальный цикл выходит лишь по следующему сообщению
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (texts.Length > 0 || box == null) return;
                 texts = box.GetType().GetFields(Flags).Where(f => f.FieldType == typeof(string))
                     .Select(f => (string)f.GetValue(box)).Concat(new[] { box.Text }).ToArray();
                 box.Close();
