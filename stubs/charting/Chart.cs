@@ -18,8 +18,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public enum SeriesChartType { Column, Point, Polar }
     public enum ChartDashStyle { NotSet, Dot }
     public enum MarkerStyle { None, Circle }
-    public enum ChartValueType { Auto, Double }
-    public enum DateTimeIntervalType { Auto, Number }
+    public enum ChartValueType { Double }
+    public enum DateTimeIntervalType { Number }
     #endregion
 
     #region Elements

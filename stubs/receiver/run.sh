@@ -4,7 +4,8 @@
 # bash stubs/receiver/run.sh <рабочий каталог программы> [COM<n>] [файл NMEA]
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-dir=$(cd "${1:?рабочий каталог программы}" && pwd)
+mkdir -p "${1:?рабочий каталог программы}"
+dir=$(cd "$1" && pwd)
 port=${2:-COM1}
 file=$(readlink -f "${3:-$here/sample.nmea}")
 other=$(mktemp -u /tmp/receiver.XXXXXX)
