@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -26,7 +27,8 @@ namespace garlavex.Tests
                 form.Show();
                 Application.DoEvents();
 
-                Assert.Equal("Тестовый приемник " + Application.ProductVersion, form.Text);
+                var version = typeof(main_Form).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+                Assert.Equal("Тестовый приемник " + version, form.Text);
                 var tabs = Get<TabControl>(form, "main_tabControl");
                 Assert.Equal(8, tabs.TabPages.Count);
                 Assert.Equal("Сбросы", tabs.TabPages[0].Text);
