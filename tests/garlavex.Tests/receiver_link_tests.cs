@@ -88,13 +88,21 @@ namespace garlavex.Tests
         }
 
         [Fact]
-        public void worker_refuses_an_empty_port_name_and_a_port_that_cannot_be_opened()
+        public void start_reports_an_empty_port_name_and_a_port_that_cannot_be_opened()
         {
-            var empty = Assert.Throws<Exception>(() => new worker(new worker_input_data("", 115200)));
-            Assert.Equal("Не указано имя последовательного порта!", empty.Message);
+            Properties.Settings.Default.serial_port_speed = "115200";
+            using (var form = new main_Form())
+            {
+                Properties.Settings.Default.serial_port_name = "";
+                Assert.Contains("Не указано имя последовательного порта!", CatchMessageBox(() => Click(form, "start_button_Click")));
+                Assert.True(Get<Button>(form, "start_button").Enabled);
 
-            var missing = Assert.Throws<Exception>(() => new worker(new worker_input_data("COM99", 115200)));
-            Assert.StartsWith("Невозможно открыть последовательный порт COM99 (", missing.Message);
+                Properties.Settings.Default.serial_port_name = "COM99";
+                Assert.Contains(CatchMessageBox(() => Click(form, "start_button_Click")),
+                    text => text != null && text.StartsWith("Невозможно открыть последовательный порт COM99 ("));
+                Assert.True(Get<Button>(form, "start_button").Enabled);
+                Assert.Null(Get<worker>(form, "wrk"));
+            }
         }
 
         [Fact]
