@@ -84,24 +84,33 @@ namespace garlavex.Tests
         }
 
         /// <summary>
+        /// Действие, открывающее модальное окно: с окном работает таймер, срабатывающий в его
+        /// цикле. Таймер тикает и дальше: модальный цикл выходит лишь по следующему сообщению.
+        /// </summary>
+        public static void WithModal(Action action, Action on_tick)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) => on_tick();
+                timer.Start();
+                action();
+            }
+        }
+
+        /// <summary>
         /// Тексты окна сообщения, которое показало действие; окно закрывается.
         /// </summary>
         public static string[] CatchMessageBox(Action action)
         {
             var texts = new string[0];
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            WithModal(action, () =>
             {
-                // Таймер тикает и дальше: модальный цикл выходит лишь по следующему сообщению
                 var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
                 if (texts.Length > 0 || box == null) return;
                 texts = box.GetType().GetFields(Flags).Where(f => f.FieldType == typeof(string))
                     .Select(f => (string)f.GetValue(box)).Concat(new[] { box.Text }).ToArray();
                 box.Close();
-            };
-            timer.Start();
-            action();
-            timer.Dispose();
+            });
             return texts;
         }
 

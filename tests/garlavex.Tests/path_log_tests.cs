@@ -24,26 +24,21 @@ namespace garlavex.Tests
         }
 
         /// <summary>
-        /// Из файла: модальный диалог выбора файла заполняет и закрывает таймер.
+        /// Из файла: диалог выбора файла заполняется и закрывается.
         /// </summary>
         private static void LoadFromFile(Form form, string file_name)
         {
             var dialog = Get<OpenFileDialog>(form, "path_log_openFileDialog");
             dialog.InitialDirectory = Path.GetDirectoryName(file_name);
             var ticks = 0;
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
+            WithModal(() => Click(form, "log_path_load_from_file_button_Click"), () =>
             {
-                // Нажатие ждет, пока диалог прочитает каталог; таймер тикает и дальше:
-                // модальный цикл выходит лишь по следующему сообщению
+                // Нажатие ждет, пока диалог прочитает каталог
                 var dialog_form = Get<Form>(dialog, "form");
                 if (dialog_form == null || !dialog_form.Visible || ++ticks != 4) return;
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = file_name;
                 Get<Button>(dialog, "openSaveButton").PerformClick();
-            };
-            timer.Start();
-            Click(form, "log_path_load_from_file_button_Click");
-            timer.Dispose();
+            });
         }
 
         [Fact]

@@ -42,19 +42,14 @@ namespace garlavex.Tests
 
                 using (var form = new main_Form())
                 {
-                    // Диалог модальный: его заполняет и закрывает таймер, сработавший в его цикле
-                    var timer = new Timer { Interval = 300 };
-                    timer.Tick += (s, e) =>
+                    WithModal(() => Click(form, "serial_port_serrings_toolStripMenuItem_Click"), () =>
                     {
                         var dialog = Application.OpenForms.OfType<serial_port_configuration_Form>().FirstOrDefault();
                         if (dialog == null || !dialog.Visible) return;
                         Get<ComboBox>(dialog, "name_comboBox").SelectedItem = "COM10";
                         Get<ComboBox>(dialog, "speed_comboBox").SelectedItem = "115200";
                         Get<Button>(dialog, "ok_button").PerformClick();
-                    };
-                    timer.Start();
-                    Click(form, "serial_port_serrings_toolStripMenuItem_Click");
-                    timer.Dispose();
+                    });
 
                     Assert.Equal("COM10", Get<ToolStripStatusLabel>(form, "serial_port_name_toolStripStatusLabel").Text);
                     Assert.Equal("115200", Get<ToolStripStatusLabel>(form, "serial_port_speed_toolStripStatusLabel").Text);
