@@ -64,10 +64,11 @@ namespace garlavex
         {
             wid = _wid;
 
-            // Both checks run before the port is opened. The built-in messages stand in when no
-            // locale file loaded.
+            // Both checks run before the port is opened and release the log file, already opened
+            // by its field initializer. The built-in messages stand in when no locale file loaded.
             if (string.IsNullOrWhiteSpace(wid.serial_port_name))
             {
+                Close();
                 throw new Exception(locale.Instance() != null ?
                     locale.Instance().no_serial_port_name_error : 
                     "Не указано имя последовательного порта!");
@@ -75,6 +76,7 @@ namespace garlavex
 
             if (wid.serial_port_speed <= 0)
             {
+                Close();
                 throw new Exception(locale.Instance() != null ?
                     locale.Instance().invalid_serial_port_speed_error :
                     "Неверное значение скорости последовательного порта!");
@@ -307,10 +309,9 @@ namespace garlavex
                         }
                         else
                         {
-                            // Timeouts are checked only here, when a line arrives that neither
-                            // parser accepts. A command past the window moves to processed with
-                            // its response still null. Math.Abs counts a clock step backwards as
-                            // age too.
+                            // Timeouts are checked here too (see SendCommand). A command past
+                            // the window moves to processed with its response still null.
+                            // Math.Abs counts a clock step backwards as age too.
                             for (var i = 0; i < sentCommands.Count; ++i)
                             {
                                 if (Math.Abs((DateTime.Now -
@@ -357,7 +358,16 @@ namespace garlavex
                 lock (locker)
                 {
                     // At most one command awaits a reply. The next queued one is written only
-                    // after the pending one is answered or timed out.
+                    // after the pending one is answered or timed out. The timeout is checked
+                    // here, whatever lines arrive.
+                    if (sentCommands.Count > 0 && Math.Abs((DateTime.Now -
+                        sentCommands[0].date_time).TotalMilliseconds) >=
+                            ReadResponseTimeout_ms)
+                    {
+                        processedCommands.Add(sentCommands[0]);
+                        sentCommands.RemoveAt(0);
+                    }
+
                     if (sentCommands.Count == 0)
                     {
                         if (sendingsCommands.Count > 0)

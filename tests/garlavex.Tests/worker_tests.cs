@@ -77,6 +77,46 @@ namespace garlavex.Tests
         }
 
         [Fact]
+        public void a_command_answered_only_by_an_error_times_out_while_only_nmea_lines_arrive()
+        {
+            var gga = Sentence("GPGGA,101530.000,5545.12345,N,03737.54321,E,1,06,0.9,151.5,M,14.0,M,,");
+            using (var receiver = new pty_receiver())
+            using (var wrk = new worker(new worker_input_data(receiver.port_name, 115200)))
+            {
+                wrk.SendCommand(new st_command_getpar(new st_command_parameter(100)), true);
+                wrk.SendCommand(new st_command_getswver(), true);
+                Assert.Equal("$PSTMGETPAR,1100,*", receiver.ReadCommand());
+                receiver.Send(Sentence("PSTMGETPARERROR"), gga);
+                WaitData(wrk, d => d.gnssNMEA.Count > 0);
+
+                Get<List<worker_command_data>>(wrk, "sentCommands")[0].date_time = DateTime.Now.AddSeconds(-11);
+                receiver.Send(gga);
+                Assert.Equal("$PSTMGETSWVER", receiver.ReadCommand());
+                var timed_out = WaitData(wrk, d => d.processedCommands.Count > 0).processedCommands.Single();
+                Assert.IsType<st_command_getpar>(timed_out.command);
+                Assert.Null(timed_out.response);
+            }
+        }
+
+        [Fact]
+        public void a_worker_refused_for_an_empty_port_name_leaves_the_log_to_the_next()
+        {
+            Assert.Throws<Exception>(() => new worker(new worker_input_data("", 115200)));
+
+            var line = Sentence("GPGGA," + DateTime.Now.ToString("HHmmss.fff") + ",5545.12345,N,03737.54321,E,1,06,0.9,151.5,M,14.0,M,,");
+            using (var receiver = new pty_receiver())
+            using (var wrk = new worker(new worker_input_data(receiver.port_name, 115200)))
+            {
+                receiver.Send(line);
+                WaitData(wrk, d => d.gnssNMEA.Count > 0);
+                using (var log = new FileStream(Path.Combine("log", "nmea.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    Assert.Contains(line, new StreamReader(log).ReadToEnd().Split('\n'));
+                }
+            }
+        }
+
+        [Fact]
         public void log_file_rotates_into_five_numbered_copies()
         {
             var directory = Path.Combine(Path.GetTempPath(), "garlavex_log_" + Guid.NewGuid().ToString("N"));
