@@ -121,6 +121,17 @@ namespace garlavex.Tests
         {
             return "$" + body + "*" + gnss_nmea.checksum.Calculate(body).ToString("X2");
         }
+
+        /// <summary>
+        /// Строки log/nmea.log, который рабочая нить держит открытым на запись.
+        /// </summary>
+        public static string[] NmeaLogLines()
+        {
+            using (var log = new FileStream(Path.Combine("log", "nmea.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                return new StreamReader(log).ReadToEnd().Split('\n');
+            }
+        }
     }
 
     /// <summary>

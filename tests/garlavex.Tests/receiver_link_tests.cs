@@ -178,10 +178,7 @@ namespace garlavex.Tests
                 TickUntil(live.form, () => live.Text("height_value_label") == "151.5 M");
             }
 
-            using (var log = new FileStream(Path.Combine("log", "nmea.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            {
-                Assert.Contains(line, new StreamReader(log).ReadToEnd().Split('\n'));
-            }
+            Assert.Contains(line, NmeaLogLines());
         }
     }
 }

@@ -109,10 +109,7 @@ namespace garlavex.Tests
             {
                 receiver.Send(line);
                 WaitData(wrk, d => d.gnssNMEA.Count > 0);
-                using (var log = new FileStream(Path.Combine("log", "nmea.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                {
-                    Assert.Contains(line, new StreamReader(log).ReadToEnd().Split('\n'));
-                }
+                Assert.Contains(line, NmeaLogLines());
             }
         }
 
