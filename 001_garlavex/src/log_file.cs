@@ -54,7 +54,7 @@ namespace garlavex
                     Directory.CreateDirectory(log_directory);
                 }
 
-                fullFileName = log_directory + @"\" + file_name;
+                fullFileName = Path.Combine(log_directory, file_name);
 
                 // Appends to an existing file, otherwise creates it. AutoFlush writes each line
                 // through, so the Length read in CheckFile includes it.
@@ -198,6 +198,19 @@ namespace garlavex
             }
             catch
             {
+                // Ротация не удалась (например, файл занят): запись продолжается в тот же
+                // файл, ротация повторится при следующей записи
+                if (sw == null)
+                {
+                    try
+                    {
+                        sw = new StreamWriter(fullFileName, true);
+                        sw.AutoFlush = true;
+                    }
+                    catch
+                    {
+                    }
+                }
             }
         }
         #endregion

@@ -155,7 +155,7 @@ namespace gnss_nmea
 				else
 				{
 					// Время UTC
-					time = DateTime.ParseExact(data_fields[1], "HHmmss.fff", System.Globalization.CultureInfo.InvariantCulture);
+					time = DateTime.ParseExact(data_fields[1], new[] { "HHmmss.fff", "HHmmss.ff", "HHmmss" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None);
 
 					// Широта в формате 'ddmm.mmmmm'
 					this.latitude = new lat_lon_value(this.data_fields[2]);

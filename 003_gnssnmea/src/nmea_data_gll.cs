@@ -52,7 +52,7 @@ namespace gnss_nmea
 					this.longitude_direction = this.data_fields[4];
 
 					// Время
-					this.time = DateTime.ParseExact(data_fields[5], "HHmmss.fff", System.Globalization.CultureInfo.InvariantCulture);
+					this.time = DateTime.ParseExact(data_fields[5], new[] { "HHmmss.fff", "HHmmss.ff", "HHmmss" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None);
 					// Состояние 
 					this.status = data_fields[6];					
 				}

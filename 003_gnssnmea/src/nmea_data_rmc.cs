@@ -61,7 +61,7 @@ namespace gnss_nmea
 				else
 				{
 					// Время и дата
-					this.date_time = DateTime.ParseExact(data_fields[1] + data_fields[9], "HHmmss.fffddMMyy", System.Globalization.CultureInfo.InvariantCulture);
+					this.date_time = DateTime.ParseExact(data_fields[1] + data_fields[9], new[] { "HHmmss.fffddMMyy", "HHmmss.ffddMMyy", "HHmmssddMMyy" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None);
 
 					// Состояние 
 					this.status = data_fields[2];

@@ -26,6 +26,10 @@ namespace garlavex.Tests
             var gll = (nmea_data_gll)Parse("GPGLL,5545.12345,N,03737.54321,E,101530.000,A,A");
             Assert.Equal("E", gll.longitude_direction);
             Assert.Equal("A", gll.status);
+
+            // Время с двумя знаками после точки или без дробной части
+            Assert.Equal(new TimeSpan(0, 10, 15, 30, 250), ((nmea_data_gga)Parse("GPGGA,101530.25,5545.12345,N,03737.54321,E,1,06,0.9,151.5,M,14.0,M,,")).time.TimeOfDay);
+            Assert.Equal(new TimeSpan(10, 15, 30), ((nmea_data_gll)Parse("GPGLL,5545.12345,N,03737.54321,E,101530,A,A")).time.TimeOfDay);
         }
 
         [Fact]
@@ -57,6 +61,7 @@ namespace garlavex.Tests
             Assert.Equal("V", rmc.status);
             Assert.Equal(0, rmc.magnetic_variation);
             Assert.Equal("N", rmc.mode);
+            Assert.Equal(new DateTime(2026, 12, 15, 10, 15, 30, 250), ((nmea_data_rmc)Parse("GPRMC,101530.25,A,5545.12345,N,03737.54321,E,10.0,045.5,151226,,,A")).date_time);
 
             var vtg = (nmea_data_vtg)Parse("GPVTG,,T,,M,3.8,N,7.0,K,A");
             Assert.Equal(0.0, vtg.track_terristian);

@@ -134,5 +134,26 @@ namespace garlavex.Tests
             Assert.False(File.Exists(file + ".6"));
             Directory.Delete(directory, true);
         }
+
+        [Fact]
+        public void log_file_keeps_writing_when_a_copy_is_locked_during_rotation()
+        {
+            // Каталог относительный, как "log" у рабочей нити
+            var directory = "garlavex_log_" + Guid.NewGuid().ToString("N");
+            var file = Path.Combine(directory, "t.log");
+            using (var log = new log_file("t.log", directory, 50))
+            {
+                log.Write("line 1" + new string('x', 60), false);
+                using (new FileStream(file + ".1", FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    log.Write("line 2" + new string('x', 60), false);
+                }
+                log.Write("line 3" + new string('x', 60), false);
+            }
+
+            Assert.StartsWith("line 1x", File.ReadAllText(file + ".2"));
+            Assert.Equal(new[] { "line 2", "line 3" }, File.ReadAllLines(file + ".1").Select(l => l.Substring(0, 6)));
+            Directory.Delete(directory, true);
+        }
     }
 }
