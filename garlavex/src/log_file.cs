@@ -179,7 +179,7 @@ namespace garlavex
                                 // Проверяем, существует ли следующий файл
                                 if (!File.Exists(next_fname))
                                 {
-                                    using (var tmp_sw = new StreamWriter(
+                                    using (new StreamWriter(
                                         next_fname))
                                     {
                                     }

@@ -2318,28 +2318,28 @@ namespace garlavex
                 UInt32 value = 0;
 
                 value |= gga_checkBox.Checked ? 0x00000001 : (uint)0;
-                clean_mask |= gga_checkBox.Checked ? (uint)0 : (uint)0x00000001;
+                clean_mask |= gga_checkBox.Checked ? (uint)0 : 0x00000001;
 
                 value |= gga5_checkBox.Checked ? 0x00000002 : (uint)0;
-                clean_mask |= !gga5_checkBox.Checked ? (uint)0x00000002 : (uint)0;
+                clean_mask |= !gga5_checkBox.Checked ? 0x00000002 : (uint)0;
                 
                 value |= gsa_checkBox.Checked ? 0x00000004 : (uint)0;
-                clean_mask |= !gsa_checkBox.Checked ? (uint)0x00000004 : (uint)0;
+                clean_mask |= !gsa_checkBox.Checked ? 0x00000004 : (uint)0;
 
                 value |= vtg_checkBox.Checked ? 0x00000010 : (uint)0;
-                clean_mask |= !vtg_checkBox.Checked ? (uint)0x00000010 : (uint)0;
+                clean_mask |= !vtg_checkBox.Checked ? 0x00000010 : (uint)0;
 
                 value |= rmc_checkBox.Checked ? 0x00000040 : (uint)0;
-                clean_mask |= !rmc_checkBox.Checked ? (uint)0x00000040 : (uint)0;
+                clean_mask |= !rmc_checkBox.Checked ? 0x00000040 : (uint)0;
 
                 value |= gsv_checkBox.Checked ? 0x00080000 : (uint)0;
-                clean_mask |= !gsv_checkBox.Checked ? (uint)0x00080000 : (uint)0;
+                clean_mask |= !gsv_checkBox.Checked ? 0x00080000 : (uint)0;
 
                 value |= gll_checkBox.Checked ? 0x00100000 : (uint)0;
-                clean_mask |= !gll_checkBox.Checked ? (uint)0x00100000 : (uint)0;
+                clean_mask |= !gll_checkBox.Checked ? 0x00100000 : (uint)0;
 
-                value |= st_internal_checkBox.Checked ? currentSTMask : (uint)0;
-                clean_mask |= !st_internal_checkBox.Checked ? currentSTMask : (uint)0;
+                value |= st_internal_checkBox.Checked ? currentSTMask : 0;
+                clean_mask |= !st_internal_checkBox.Checked ? currentSTMask : 0;
 
                 if (clean_mask != 0)
                 {
@@ -2395,8 +2395,8 @@ namespace garlavex
                 if (!sattelites_set_glonass_checkBox.Checked || !sattelites_set_gps_checkBox.Checked)
                 {
                     UInt32 val = 0;
-                    val |= !sattelites_set_glonass_checkBox.Checked ? EnableGLONASS : (uint)0; 
-                    val |= !sattelites_set_gps_checkBox.Checked ? EnableGPS : (uint)0;
+                    val |= !sattelites_set_glonass_checkBox.Checked ? EnableGLONASS : 0; 
+                    val |= !sattelites_set_gps_checkBox.Checked ? EnableGPS : 0;
 
                     SetParameter(st_defines.Parameter_Application_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.bit_to_bit_not_and);
 
@@ -2405,8 +2405,8 @@ namespace garlavex
                 if (sattelites_set_glonass_checkBox.Checked || sattelites_set_gps_checkBox.Checked)
                 {
                     UInt32 val = 0;
-                    val |= sattelites_set_glonass_checkBox.Checked ? EnableGLONASS : (uint)0;
-                    val |= sattelites_set_gps_checkBox.Checked ? EnableGPS : (uint)0;
+                    val |= sattelites_set_glonass_checkBox.Checked ? EnableGLONASS : 0;
+                    val |= sattelites_set_gps_checkBox.Checked ? EnableGPS : 0;
 
                     SetParameter(st_defines.Parameter_Application_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.bit_to_bit_or);
                 }
@@ -2840,7 +2840,7 @@ namespace garlavex
 
                         if (is_show_parameter_value)
                         {
-                            set_parameter_id_numericUpDown.Value = (decimal)param.parameter_id;
+                            set_parameter_id_numericUpDown.Value = param.parameter_id;
 
                             if (!String.IsNullOrEmpty(param.parameter_value))
                             {
@@ -2881,8 +2881,8 @@ namespace garlavex
 
                 sattelites_set_glonass_checkBox.Checked = (param_val_uint & EnableGLONASS) == EnableGLONASS;
                 sattelites_set_gps_checkBox.Checked = (param_val_uint & EnableGPS) == EnableGPS;
-                one_pps_enable_checkBox.Checked = ((param_val_uint & 0x01000000) != 0);
-                one_pps_polarity_invertion_checkBox.Checked = ((param_val_uint & 0x02000000) != 0);
+                one_pps_enable_checkBox.Checked = ((param_val_uint & st_defines.PPS_ENABLE) != 0);
+                one_pps_polarity_invertion_checkBox.Checked = ((param_val_uint & st_defines.PPS_POLARITY_INVERSION) != 0);
             }
 			catch
 			{
@@ -2998,8 +2998,8 @@ namespace garlavex
                 if (!one_pps_enable_checkBox.Checked || !one_pps_polarity_invertion_checkBox.Checked)
                 {
                     UInt32 val = 0;
-                    val |= !one_pps_enable_checkBox.Checked ? 0x01000000 : (uint)0;
-                    val |= !one_pps_polarity_invertion_checkBox.Checked ? 0x02000000 : (uint)0;
+                    val |= !one_pps_enable_checkBox.Checked ? st_defines.PPS_ENABLE : 0;
+                    val |= !one_pps_polarity_invertion_checkBox.Checked ? st_defines.PPS_POLARITY_INVERSION : 0;
 
                     SetParameter(st_defines.Parameter_Application_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.bit_to_bit_not_and);
 
@@ -3008,8 +3008,8 @@ namespace garlavex
                 if (one_pps_enable_checkBox.Checked || one_pps_polarity_invertion_checkBox.Checked)
                 {
                     UInt32 val = 0;
-                    val |= one_pps_enable_checkBox.Checked ? 0x01000000 : (uint)0;
-                    val |= one_pps_polarity_invertion_checkBox.Checked ? 0x02000000 : (uint)0;
+                    val |= one_pps_enable_checkBox.Checked ? st_defines.PPS_ENABLE : 0;
+                    val |= one_pps_polarity_invertion_checkBox.Checked ? st_defines.PPS_POLARITY_INVERSION : 0;
 
                     SetParameter(st_defines.Parameter_Application_ON_OFF, BitConverter.GetBytes(val), st_command_parameter_value.WriteMode.bit_to_bit_or);
                 }

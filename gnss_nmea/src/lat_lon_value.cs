@@ -6,7 +6,7 @@ namespace gnss_nmea
 	public class lat_lon_value
 	{
 		// Смещение к двум последним символам целой части, которым соответствуют минуты угла
-		public const int MinutesSymbolNumber = 0x2;
+		public const int MinutesSymbolNumber = 2;
 
 
 		// Целая часть (градусы)

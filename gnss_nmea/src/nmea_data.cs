@@ -48,7 +48,7 @@ namespace gnss_nmea
 					else
 					{
 						// Контрольная сумма
-						string sum_str = data_str.Substring(message_end + 1, ChecksumLength);
+						string sum_str = data_str.Substring(message_end + ChecksumPrefix.Length, ChecksumLength);
 
 						// выделим строку данных
 						string content_str = data_str.Substring(message_start + 1, message_end - (message_start + 1));

@@ -55,7 +55,7 @@ namespace gnss_nmea
 					// Satellite IDs are read from field 3 up to, but not including, the last three
 					// fields. For example, with 18 fields, indexes 3 to 14 are read, giving up to
 					// 12 IDs.
-					for (int i = 0x03; i < this.data_fields.Length - 3; i++)
+					for (int i = 3; i < this.data_fields.Length - 3; i++)
 					{
 						// Empty slots are skipped, so the array length is the number of satellites
 						// actually used.

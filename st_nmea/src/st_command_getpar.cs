@@ -44,7 +44,7 @@ namespace st_nmea
                         string _temp = response_str.Substring(first_index + 1, second_index - (first_index + 1));
 
                         // считываем контрольную сумму, лежащую за *
-                        string contol_sum_str = response_str.Substring(second_index + "*".Length, 2);
+                        string contol_sum_str = response_str.Substring(second_index + "*".Length, st_general.ChecksumLength);
                         // Two hex digits after '*' hold the checksum, computed over the text
                         // between '$' and '*'.
                         byte control_sum = Byte.Parse(contol_sum_str, System.Globalization.NumberStyles.HexNumber);
